@@ -1,0 +1,14 @@
+namespace NorteTia.API.Security
+{
+    public class BlankCredentialProvider : CredentialProvider
+    {
+        public override Credential GetCredentials()
+        {
+            return new Security.Credential
+            {
+                UserName = "",
+                Password = "",
+            };
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Reflection;
+
+namespace NorteTia.API.Security
+{
+    public class ConfigCredentialProvider : CredentialProvider
+    {
+        public override Credential GetCredentials()
+        {
+            var result = new Credential(new String[]
+            {
+                "CUSTOM",
+            });
+
+            var config = GetConfigurationFile();
+
+            result.UserName = config.AppSettings.Settings["User_Username"] == null
+                ? ""
+                : config.AppSettings.Settings["User_Username"].Value ?? "";
+
+            result.Password = config.AppSettings.Settings["User_Password"] == null
+                ? ""
+                : config.AppSettings.Settings["User_Password"].Value ?? "";
+
+            return result;
+        }
+
+        public void Clear()
+        {
+            var config = GetConfigurationFile();
+            config.AppSettings.Settings.Remove("User_Username");
+            config.AppSettings.Settings.Remove("User_Password");
+            config.Save();
+        }
+
+        public void Set(String UserName, String Password)
+        {
+            var config = GetConfigurationFile();
+            config.AppSettings.Settings.Remove("User_Username");
+            config.AppSettings.Settings.Remove("User_Password");
+            config.AppSettings.Settings.Add("User_Username", UserName);
+            config.AppSettings.Settings.Add("User_Password", Password);
+            config.Save();
+        }
+
+        private static Configuration GetConfigurationFile()
+        {
+            var loc = Assembly.GetEntryAssembly().Location;
+            var config = ConfigurationManager.OpenExeConfiguration(loc);
+            return config;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace NorteTia.API.Security
+{
+    public abstract class CredentialProvider
+    {
+        public abstract Credential GetCredentials();
+    }
+}
