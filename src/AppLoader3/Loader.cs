@@ -23,6 +23,11 @@ namespace NorteTia.API.AppLoader3
             ServiceUrl = _ServiceUrl;
         }
 
+        public void Dispose()
+        {
+            ((IDisposable)this).Dispose();
+        }
+
         //Purpose: To duplicate an existing SoapClient object
         public SoapClient Clone()
         {
