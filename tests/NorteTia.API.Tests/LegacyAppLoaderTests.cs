@@ -10,17 +10,16 @@ namespace NorteTia.API.Tests
 {
     public class LegacyAppLoaderTests
     {
-        class AnsweringApplication : RemoteApplication
+        class DecliningApplication : RemoteApplication
         {
-            public bool Answer;
             public List<string> Warnings = new List<string>();
 
-            public AnsweringApplication() : base(new Logger()) { }
+            public DecliningApplication() : base(new Logger()) { }
 
             protected override bool ApprovesWarning(string Warning)
             {
                 Warnings.Add(Warning);
-                return Answer;
+                return false;
             }
         }
 
@@ -34,7 +33,7 @@ namespace NorteTia.API.Tests
         public void RunDownloadsCachesAuditsThenRunsTheCachedCopy()
         {
             var cache = Built.TempFolder();
-            var app = new AnsweringApplication();
+            var app = new DecliningApplication();
             var output = new StringWriter();
             var console = Console.Out;
             Console.SetOut(output);
@@ -68,7 +67,7 @@ namespace NorteTia.API.Tests
         [Fact]
         public void RunWithoutCacheOrServerFails()
         {
-            var app = new AnsweringApplication();
+            var app = new DecliningApplication();
             var result = app.Execute(Request("http://127.0.0.1:" + Built.FreePort() + "/", Built.TempFolder()));
             Assert.Equal(RemoteApplicationExecutionResult.Failure, result);
             Assert.Empty(app.Warnings);
