@@ -20,7 +20,8 @@ namespace NorteTia.API.AppLoader3
                 var originalMainModule = Path.Combine(_Path, _Package.MainModule);
                 var newMainModule = Path.Combine(_Path, _NewMainModule);
 
-                if (IsWithinFolder(_Path, originalMainModule) && IsWithinFolder(_Path, newMainModule) && File.Exists(originalMainModule))
+                if (IsWithinFolder(_Path, originalMainModule) && IsWithinFolder(_Path, newMainModule) && File.Exists(originalMainModule)
+                    && !String.Equals(Path.GetFullPath(originalMainModule), Path.GetFullPath(newMainModule), StringComparison.OrdinalIgnoreCase))
                 {
                     if (File.Exists(newMainModule))
                         File.Delete(newMainModule);

@@ -26,7 +26,9 @@ namespace NorteTia.API.AppLoader3
 
         public void Execute(params String[] args)
         {
-
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            this.Save(folder);
+            AppDomain.CurrentDomain.ExecuteAssembly(System.IO.Path.Combine(folder, this.Package.MainModule), args);
         }
 
         public RemoteApplication(ApplicationPackageResult_Success_DownloadRequired _Package)

@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
@@ -46,6 +47,34 @@ namespace NorteTia.API.Tests
             var output = Built.RunLoader(Built.LoaderCopy("http://127.0.0.1:" + Built.FreePort() + "/"), "a");
             Assert.Contains("EndpointNotFoundException", output);
             Assert.EndsWith(CouldNotLoad, output);
+        }
+
+        [Fact]
+        public void AutoUpdateReplacesTheLoaderExeWhenItsPackageChanges()
+        {
+            using (var server = new StandInServer())
+            {
+                var loader = Built.LoaderCopy(server.Url);
+                var config = Path.Combine(loader, "Loader.exe.config");
+                File.WriteAllText(config, File.ReadAllText(config).Replace("\"Loader_AutoUpdate\" value=\"false\"", "\"Loader_AutoUpdate\" value=\"true\""));
+                var exe = File.ReadAllBytes(Path.Combine(loader, "Loader.exe"));
+
+                var same = Built.RunLoader(loader, "a");
+                Assert.Contains("Sample Application is up to date!  Let's load.", same);
+                Assert.Equal(exe, File.ReadAllBytes(Path.Combine(loader, "Loader.exe")));
+
+                var package = Path.Combine(server.DataFolder, "packages", "Loader");
+                File.WriteAllText(Path.Combine(package, "package.txt"), File.ReadAllText(Path.Combine(package, "package.txt")).Replace("Version=1.0.0.0", "Version=2.0.0.0"));
+                File.WriteAllText(Path.Combine(package, "files", "Loader.exe"), "new loader");
+
+                var newer = Built.RunLoader(loader, "b");
+                Assert.Contains("Checking if Sample Application loader needs an update...", newer);
+                Assert.Contains("Update Applied!  Will take effect on next run.", newer);
+                Assert.Contains("SampleApp console entry point: 1 argument(s): b", newer);
+                Assert.Contains("Waiting on Update Thread to Exit...", newer);
+                Assert.EndsWith("Update Thread Exited!", newer);
+                Assert.Equal("new loader", File.ReadAllText(Path.Combine(loader, "Loader.exe")));
+            }
         }
 
         [Fact]
