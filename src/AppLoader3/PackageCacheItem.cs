@@ -63,6 +63,8 @@ namespace NorteTia.API.AppLoader3
             if (Directory.Exists(Path))
             {
                 Directory.SetCreationTime(Path, DateTime.Now);
+                // Mono can't set a folder's creation time: it reads it from the write and change times.
+                Directory.SetLastWriteTime(Path, DateTime.Now);
             }
         }
 
