@@ -107,8 +107,13 @@ namespace NorteTia.API.Tests
             for (int i = 0; i < 600 && !string.Join("\n", lines).Contains(Awaited); i++)
                 Thread.Sleep(100);
 
-            Process.Start("kill", "-TERM " + service.Id).WaitForExit();
-            Assert.True(service.WaitForExit(20000));
+            // A SIGTERM sent early in the start once went unanswered under mono-service: send it until the service stops.
+            for (int i = 0; i < 20 && !service.HasExited; i++)
+            {
+                Process.Start("kill", "-TERM " + service.Id).WaitForExit();
+                service.WaitForExit(1000);
+            }
+            Assert.True(service.HasExited);
             service.WaitForExit();
             return string.Join("\n", lines);
         }
