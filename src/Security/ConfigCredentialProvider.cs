@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace NorteTia.API.Security
 {
@@ -22,7 +24,7 @@ namespace NorteTia.API.Security
 
             result.Password = config.AppSettings.Settings["User_Password"] == null
                 ? ""
-                : config.AppSettings.Settings["User_Password"].Value ?? "";
+                : Unprotect(config.AppSettings.Settings["User_Password"].Value ?? "");
 
             return result;
         }
@@ -41,8 +43,31 @@ namespace NorteTia.API.Security
             config.AppSettings.Settings.Remove("User_Username");
             config.AppSettings.Settings.Remove("User_Password");
             config.AppSettings.Settings.Add("User_Username", UserName);
-            config.AppSettings.Settings.Add("User_Password", Password);
+            config.AppSettings.Settings.Add("User_Password", Protect(Password));
             config.Save();
+        }
+
+        private static String Protect(String Password)
+        {
+            var data = ProtectedData.Protect(Encoding.UTF8.GetBytes(Password ?? ""), null, DataProtectionScope.CurrentUser);
+            return Convert.ToBase64String(data);
+        }
+
+        // A password written by hand into the config file is read as it stands.
+        private static String Unprotect(String Value)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Value), null, DataProtectionScope.CurrentUser));
+            }
+            catch (FormatException)
+            {
+                return Value;
+            }
+            catch (CryptographicException)
+            {
+                return Value;
+            }
         }
 
         private static Configuration GetConfigurationFile()
