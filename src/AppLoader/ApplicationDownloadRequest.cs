@@ -68,6 +68,9 @@ namespace NorteTia.API.AppLoader
                     File.WriteAllBytes(this.Path_Bin + ModuleFileName(Module.FileName), Module.FileData);
                 }
 
+                // A package that may not be cached is written only to run: with no info, Cache_Get serves nothing.
+                if (!Package.Cacheable)
+                    return;
                 File.WriteAllText(this.Path_Info + "MainModule.txt", Package.MainModule);
                 File.WriteAllText(this.Path_Info + "Version.txt", Package.Version);
                 File.WriteAllText(this.Path_Info + "WelcomeMessage.txt", Package.WelcomeMessage);

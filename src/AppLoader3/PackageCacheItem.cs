@@ -27,7 +27,7 @@ namespace NorteTia.API.AppLoader3
         private void Cache_Set(ApplicationPackageResult_Success_DownloadRequired Package)
         {
             Clear();
-            if ((Package.Cacheable) || !string.IsNullOrEmpty(Package.MainModule))
+            if ((Package.Cacheable) && !string.IsNullOrEmpty(Package.MainModule))
             {
                 PackageHelper.SavePackage(Package, Path);
             }

@@ -81,11 +81,12 @@ namespace NorteTia.API.Tests
                 MainModule = "App.exe",
                 Version = "2.0.0.0",
                 WelcomeMessage = "Hello",
+                Cacheable = true,
             };
         }
 
         [Fact]
-        public void CacheRoundTrips()
+        public void CacheRoundTripsOnlyACacheablePackage()
         {
             var request = Request("http://127.0.0.1/", Built.TempFolder());
             request.Cache_Set(Package("App.exe"));
@@ -96,6 +97,13 @@ namespace NorteTia.API.Tests
             Assert.Equal("App.exe", cached.MainModule);
             Assert.Equal("2.0.0.0", cached.Version);
             Assert.Equal("Hello", cached.WelcomeMessage);
+
+            // One that may not be cached is written to run, and not served again.
+            var notCacheable = Package("App.exe");
+            notCacheable.Cacheable = false;
+            request.Cache_Set(notCacheable);
+            Assert.True(File.Exists(request.Path_Bin + "App.exe"));
+            Assert.Null(request.Cache_Get());
         }
 
         [Fact]

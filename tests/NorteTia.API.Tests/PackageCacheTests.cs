@@ -17,6 +17,7 @@ namespace NorteTia.API.Tests
                 MainModule = "App.exe",
                 Version = "2.0.0.0",
                 WelcomeMessage = "Hello",
+                Cacheable = true,
             };
             return item;
         }
@@ -38,6 +39,16 @@ namespace NorteTia.API.Tests
             Assert.Equal("App.exe", package.MainModule);
             Assert.Equal("2.0.0.0", package.Version);
             Assert.Equal("Hello", package.WelcomeMessage);
+        }
+
+        [Fact]
+        public void PackageThatMayNotBeCachedIsNotSaved()
+        {
+            var item = SavedItem();
+            var package = item.Value;
+            package.Cacheable = false;
+            item.Value = package;
+            Assert.Null(item.Value);
         }
 
         [Fact]
