@@ -129,10 +129,10 @@ namespace NorteTia.API.AppLoader3
             var binPath = System.IO.Path.Combine(Path, "bin");
             var infoPath = System.IO.Path.Combine(Path, "info");
 
-            foreach (var file in Directory.GetFiles(binPath))
+            foreach (var file in Directory.GetFiles(binPath, "*", SearchOption.AllDirectories))
             {
                 var ff = new FileContainer();
-                ff.FileName = System.IO.Path.GetFileName(file);
+                ff.FileName = file.Substring(binPath.Length + 1);
                 ff.FileData = File.ReadAllBytes(file);
                 files.Add(ff);
             }

@@ -13,7 +13,11 @@ namespace NorteTia.API.Tests
             var item = new PackageCache(Built.TempFolder()).Item("App");
             item.Value = new ApplicationPackageResult_Success_DownloadRequired
             {
-                Files = new[] { new FileContainer { FileName = "App.exe", FileData = new byte[] { 1, 2 } } },
+                Files = new[]
+                {
+                    new FileContainer { FileName = "App.exe", FileData = new byte[] { 1, 2 } },
+                    new FileContainer { FileName = "sub\\b.txt", FileData = new byte[] { 3 } },
+                },
                 MainModule = "App.exe",
                 Version = "2.0.0.0",
                 WelcomeMessage = "Hello",
@@ -34,8 +38,10 @@ namespace NorteTia.API.Tests
         public void SavedPackageLoadsBack()
         {
             var package = SavedItem().Value;
-            Assert.Equal("App.exe", package.Files.Single().FileName);
-            Assert.Equal(new byte[] { 1, 2 }, package.Files.Single().FileData);
+            var files = package.Files.OrderBy(x => x.FileName).ToArray();
+            Assert.Equal(new[] { "App.exe", "sub" + Path.DirectorySeparatorChar + "b.txt" }, files.Select(x => x.FileName));
+            Assert.Equal(new byte[] { 1, 2 }, files[0].FileData);
+            Assert.Equal(new byte[] { 3 }, files[1].FileData);
             Assert.Equal("App.exe", package.MainModule);
             Assert.Equal("2.0.0.0", package.Version);
             Assert.Equal("Hello", package.WelcomeMessage);
