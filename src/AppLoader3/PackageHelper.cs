@@ -49,9 +49,9 @@ namespace NorteTia.API.AppLoader3
                     if (file.FileData != null)
                         File.WriteAllBytes(filePath, file.FileData);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    ex.Equals(ex);
+                    throw;
                 }
             }
         }
@@ -87,9 +87,9 @@ namespace NorteTia.API.AppLoader3
                         FileData = contents,
                     });
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    ex.Equals(ex);
+                    throw;
                 }
             }
 
