@@ -45,8 +45,7 @@ namespace NorteTia.API.AppLoader3
         }
         private static System.ServiceModel.EndpointAddress BASE_CREATEREMOTEADDRESS(string ServiceUrl)
         {
-            System.ServiceModel.EndpointAddress serviceEndpointAddress = new System.ServiceModel.EndpointAddress(ServiceUrl);
-            return (serviceEndpointAddress);
+            return (new System.ServiceModel.EndpointAddress(ServiceUrl));
         }
     }
 
@@ -107,7 +106,7 @@ namespace NorteTia.API.AppLoader3
                 {
                     ExecutionThread.Join();
                 }
-                catch (Exception ex) { }
+                catch (Exception) { }
             }
         }
 
@@ -164,8 +163,7 @@ namespace NorteTia.API.AppLoader3
 
         private bool UpdateIfNecessary(App_Start_Parameters _Parameters)
         {
-            bool Updated = false;
-            return (Updated);
+            return (false);
         }
 
         private static string EntryAssemblyLocation()
@@ -174,32 +172,24 @@ namespace NorteTia.API.AppLoader3
         }
         private static string EntryAssemblyVersion()
         {
-            string Version = "";
-            Version = Assembly.GetEntryAssembly().GetName().Version.ToString();
-            return (Version);
+            return (Assembly.GetEntryAssembly().GetName().Version.ToString());
         }
         private static string EntryAssemblyPath()
         {
-            string Path = "";
-            Path = System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-            return (Path);
+            return (System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location));
         }
         private static string EntryAssemblyFileName()
         {
-            string Filename = "";
-            Filename = System.IO.Path.GetFileName(Assembly.GetEntryAssembly().Location);
-            return (Filename);
+            return (System.IO.Path.GetFileName(Assembly.GetEntryAssembly().Location));
         }
         public static string UnlockFile(string FileName)
         {
-            string Location = "";
             string TempPath = System.IO.Path.GetTempFileName();
             System.IO.File.Delete(TempPath);
             System.IO.File.Move(FileName, TempPath);
             System.IO.File.Copy(TempPath, FileName);
-            Location = TempPath;
-            
-            return (Location);
+
+            return (TempPath);
         }
     }
 
