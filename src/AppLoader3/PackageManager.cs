@@ -22,20 +22,20 @@ namespace NorteTia.API.AppLoader3
         public RemoteResource GetResource(string _PackageName)
         {
             RemoteResource result = null;
-            ApplicationPackageResult_Success_DownloadRequired X = GetPackageData(_PackageName);
-            if (X != null)
+            ApplicationPackageResult_Success_DownloadRequired package = GetPackageData(_PackageName);
+            if (package != null)
             {
-                result = new RemoteResource(X);
+                result = new RemoteResource(package);
             }
             return result;
         }
         public RemoteApplication GetApplication(string _PackageName)
         {
             RemoteApplication result = null;
-            ApplicationPackageResult_Success_DownloadRequired X = GetPackageData(_PackageName);
-            if (X != null)
+            ApplicationPackageResult_Success_DownloadRequired package = GetPackageData(_PackageName);
+            if (package != null)
             {
-                result = new RemoteApplication(X);
+                result = new RemoteApplication(package);
             }
             return result;
         }
@@ -43,10 +43,10 @@ namespace NorteTia.API.AppLoader3
         public RemoteCode GetCode(string _PackageName)
         {
             RemoteCode result = null;
-            ApplicationPackageResult_Success_DownloadRequired X = GetPackageData(_PackageName);
-            if (X != null)
+            ApplicationPackageResult_Success_DownloadRequired package = GetPackageData(_PackageName);
+            if (package != null)
             {
-                result = new RemoteCode(X);
+                result = new RemoteCode(package);
             }
             return result;
         }
@@ -86,17 +86,17 @@ namespace NorteTia.API.AppLoader3
             SoapClient soapClient = this.SoapClient.Clone();
             try
             {
-                PackageCache C = new PackageCache(temp_root);
-                var Package_cache_item = C.Item(Request.PackageName);
-                var Package_cache = Package_cache_item.Value;
+                PackageCache cache = new PackageCache(temp_root);
+                var cacheItem = cache.Item(Request.PackageName);
+                var cachedPackage = cacheItem.Value;
                 bool download = true;
                 soapClient.Open();
-                if (Package_cache != null)
+                if (cachedPackage != null)
                 {
-                    if (IsPackageUpToDate(Request.PackageName, Package_cache.Version))
+                    if (IsPackageUpToDate(Request.PackageName, cachedPackage.Version))
                     {
                         download = false;
-                        result = Package_cache;
+                        result = cachedPackage;
                     }
                 }
                 if (download)
@@ -104,7 +104,7 @@ namespace NorteTia.API.AppLoader3
                     var output = soapClient.DownloadApplicationFromVersion(new DownloadApplicationFromVersionRequest(Request.PackageName, "", "", UserName, Password, "0.0.0.0"));
                     if (output.DownloadApplicationFromVersionResult is ApplicationPackageResult_Success_DownloadRequired)
                     {
-                        Package_cache_item.Value = (ApplicationPackageResult_Success_DownloadRequired)output.DownloadApplicationFromVersionResult;
+                        cacheItem.Value = (ApplicationPackageResult_Success_DownloadRequired)output.DownloadApplicationFromVersionResult;
                     }
                     result = output.DownloadApplicationFromVersionResult;
                 }
@@ -118,10 +118,7 @@ namespace NorteTia.API.AppLoader3
         }
         private static string Hash(string Value)
         {
-            string result = "";
-            string X = (Value ?? "");
-            result = X.GetHashCode().ToString("X8");
-            return result;
+            return (Value ?? "").GetHashCode().ToString("X8");
         }
     }
 }
