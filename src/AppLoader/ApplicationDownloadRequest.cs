@@ -48,10 +48,7 @@ namespace NorteTia.API.AppLoader
         }
         private static string Hash(string Value)
         {
-            string Value2 = "";
-            string Input = Value ?? "";
-            Value2 = Input.GetHashCode().ToString("X8");
-            return (Value2);
+            return ((Value ?? "").GetHashCode().ToString("X8"));
         }
 
         public void Cache_Set(ApplicationPackageResult_Success_DownloadRequired Package)
@@ -91,29 +88,29 @@ namespace NorteTia.API.AppLoader
             {
                 if (Directory.Exists(this.Path_Bin))
                 {
-                    if (Directory.GetCreationTime(this.Path_Bin) < DateTime.Now.AddDays(-7))
+                    if (Directory.GetCreationTime(this.Path_Bin) < DateTime.Now.AddDays(-AppLoader3.PackageCache.MAX_CACHE_AGE))
                     {
                         Cache_Clear();
                     }
                     else
                     {
-                        ApplicationPackageResult_Success_DownloadRequired Output2 = new ApplicationPackageResult_Success_DownloadRequired();
+                        ApplicationPackageResult_Success_DownloadRequired CachedPackage = new ApplicationPackageResult_Success_DownloadRequired();
 
-                        Output2.Files = new List<FileContainer>();
+                        CachedPackage.Files = new List<FileContainer>();
 
                         foreach (String file in Directory.GetFiles(this.Path_Bin))
                         {
                             FileContainer ModuleFile = new FileContainer();
                             ModuleFile.FileName = Path.GetFileName(file);
                             ModuleFile.FileData = File.ReadAllBytes(file);
-                            Output2.Files.Add(ModuleFile);
+                            CachedPackage.Files.Add(ModuleFile);
                         }
 
-                        Output2.MainModule = File.ReadAllText(this.Path_Info + "MainModule.txt");
-                        Output2.Version = File.ReadAllText(this.Path_Info + "Version.txt");
-                        Output2.WelcomeMessage = File.ReadAllText(this.Path_Info + "WelcomeMessage.txt");
+                        CachedPackage.MainModule = File.ReadAllText(this.Path_Info + "MainModule.txt");
+                        CachedPackage.Version = File.ReadAllText(this.Path_Info + "Version.txt");
+                        CachedPackage.WelcomeMessage = File.ReadAllText(this.Path_Info + "WelcomeMessage.txt");
 
-                        Output = Output2;
+                        Output = CachedPackage;
                     }
                 }
             }
