@@ -37,16 +37,12 @@ namespace NorteTia.API.AppLoader
         //=====================================================================
         private string GetComputerName()
         {
-            string _ComputerName;
-            _ComputerName = NetworkInformation.LocalComputer.ComputerName;
-            return _ComputerName;
+            return NetworkInformation.LocalComputer.ComputerName;
         }
         //---------------------------------------------------------------------
         private string GetComputerDomain()
         {
-            string _ComputerName;
-            _ComputerName = NetworkInformation.LocalComputer.DomainName;
-            return _ComputerName;
+            return NetworkInformation.LocalComputer.DomainName;
         }
         //---------------------------------------------------------------------
         public string GetServiceUrl()
