@@ -26,11 +26,11 @@ namespace NorteTia.API.AppLoader3
                         x.FileName.ToLower().EndsWith(".dll")
                         || x.FileName.ToLower().EndsWith(".exe")
                     let PreName = x.FileName.Substring(0, x.FileName.Length - 4).ToLower()
-                    let AssociatedBinaryFile = from xx in this.Package.Files where xx.FileName.ToLower() == PreName + ".pdb" select xx
+                    let AssociatedDebugFiles = from xx in this.Package.Files where xx.FileName.ToLower() == PreName + ".pdb" select xx
                     select new
                     {
                         BinaryFile = x,
-                        DebugFile = AssociatedBinaryFile.FirstOrDefault(),
+                        DebugFile = AssociatedDebugFiles.FirstOrDefault(),
                     };
 
                 foreach (var x in BinaryFiles.ToList())
@@ -53,9 +53,8 @@ namespace NorteTia.API.AppLoader3
                             assemblies.Add(asm);
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        ex.Equals(ex);
                     }
                 }
 
