@@ -31,10 +31,8 @@ namespace NorteTia.API.Logging
         //=====================================================================
         protected virtual string ExtraData()
         {
-            string _Ret = "";
             CurrentProcess.Refresh();
-            _Ret = CurrentProcess.PrivateMemorySize64 + ": ";
-            return _Ret;
+            return CurrentProcess.PrivateMemorySize64 + ": ";
         }
     }
 }

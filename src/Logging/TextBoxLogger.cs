@@ -11,11 +11,11 @@ namespace NorteTia.API.Logging
         /// <summary>
         /// Default Constructor
         /// </summary>
-        /// <param name="__TextBox"></param>
-        public TextBoxLogger(TextBox __TextBox)
+        /// <param name="_TextBox"></param>
+        public TextBoxLogger(TextBox _TextBox)
             : base()
         {
-            this.TextBox = __TextBox;
+            this.TextBox = _TextBox;
         }
 
         public override void AppendToStream(object Message)
