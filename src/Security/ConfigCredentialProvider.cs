@@ -72,9 +72,7 @@ namespace NorteTia.API.Security
 
         private static Configuration GetConfigurationFile()
         {
-            var loc = Assembly.GetEntryAssembly().Location;
-            var config = ConfigurationManager.OpenExeConfiguration(loc);
-            return config;
+            return ConfigurationManager.OpenExeConfiguration(Assembly.GetEntryAssembly().Location);
         }
     }
 }

@@ -12,11 +12,11 @@ namespace NorteTia.API.Security
             get
             {
                 string result = "";
-                foreach (var _ProviderPrefixes in ProviderPrefixes)
+                foreach (var ProviderPrefix in ProviderPrefixes)
                 {
-                    if (!string.IsNullOrEmpty(_ProviderPrefixes))
+                    if (!string.IsNullOrEmpty(ProviderPrefix))
                     {
-                        result += _ProviderPrefixes + ":";
+                        result += ProviderPrefix + ":";
                     }
                 }
                 result += UserName;

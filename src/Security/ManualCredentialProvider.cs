@@ -22,10 +22,10 @@ namespace NorteTia.API.Security
         /// </summary>
         public override Credential GetCredentials()
         {
-            Credential C = new Credential("CUSTOM");
-            C.UserName = UserName;
-            C.Password = Password;
-            return C;
+            Credential result = new Credential("CUSTOM");
+            result.UserName = UserName;
+            result.Password = Password;
+            return result;
         }
     }
 }
