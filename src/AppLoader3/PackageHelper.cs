@@ -32,14 +32,12 @@ namespace NorteTia.API.AppLoader3
 
         public static void SaveFiles(String _Path, FileContainer[] _Files)
         {
-            var path = _Path;
-
             foreach (var file in _Files)
             {
                 try
                 {
-                    var filePath = Path.Combine(path, file.FileName);
-                    if (!IsWithinFolder(path, filePath))
+                    var filePath = Path.Combine(_Path, file.FileName);
+                    if (!IsWithinFolder(_Path, filePath))
                         continue;
                     var fileDir = Path.GetDirectoryName(filePath);
 
@@ -73,9 +71,7 @@ namespace NorteTia.API.AppLoader3
         {
             var files = new List<FileContainer>();
 
-            var absPath = _AbsolutePath;
-
-            foreach (var absFile in Directory.GetFiles(absPath))
+            foreach (var absFile in Directory.GetFiles(_AbsolutePath))
             {
                 try
                 {
@@ -93,7 +89,7 @@ namespace NorteTia.API.AppLoader3
                 }
             }
 
-            foreach (var absFolder in Directory.GetDirectories(absPath))
+            foreach (var absFolder in Directory.GetDirectories(_AbsolutePath))
             {
                 var directory = _RelativePrefix + Path.GetFileName(absFolder);
                 files.Add(new FileContainer
@@ -131,10 +127,10 @@ namespace NorteTia.API.AppLoader3
 
             foreach (var file in Directory.GetFiles(binPath, "*", SearchOption.AllDirectories))
             {
-                var ff = new FileContainer();
-                ff.FileName = file.Substring(binPath.Length + 1);
-                ff.FileData = File.ReadAllBytes(file);
-                files.Add(ff);
+                var container = new FileContainer();
+                container.FileName = file.Substring(binPath.Length + 1);
+                container.FileData = File.ReadAllBytes(file);
+                files.Add(container);
             }
             result.Files = files.ToArray();
             result.MainModule = File.ReadAllText(System.IO.Path.Combine(infoPath, "MainModule.txt"));
