@@ -34,23 +34,16 @@ namespace NorteTia.API.AppLoader3
         {
             foreach (var file in _Files)
             {
-                try
-                {
-                    var filePath = Path.Combine(_Path, file.FileName);
-                    if (!IsWithinFolder(_Path, filePath))
-                        continue;
-                    var fileDir = Path.GetDirectoryName(filePath);
+                var filePath = Path.Combine(_Path, file.FileName);
+                if (!IsWithinFolder(_Path, filePath))
+                    continue;
+                var fileDir = Path.GetDirectoryName(filePath);
 
-                    if (!Directory.Exists(fileDir))
-                        Directory.CreateDirectory(fileDir);
+                if (!Directory.Exists(fileDir))
+                    Directory.CreateDirectory(fileDir);
 
-                    if (file.FileData != null)
-                        File.WriteAllBytes(filePath, file.FileData);
-                }
-                catch (Exception)
-                {
-                    throw;
-                }
+                if (file.FileData != null)
+                    File.WriteAllBytes(filePath, file.FileData);
             }
         }
 
@@ -73,20 +66,13 @@ namespace NorteTia.API.AppLoader3
 
             foreach (var absFile in Directory.GetFiles(_AbsolutePath))
             {
-                try
+                var relFile = _RelativePrefix + Path.GetFileName(absFile);
+                var contents = File.ReadAllBytes(absFile);
+                files.Add(new FileContainer
                 {
-                    var relFile = _RelativePrefix + Path.GetFileName(absFile);
-                    var contents = File.ReadAllBytes(absFile);
-                    files.Add(new FileContainer
-                    {
-                        FileName = relFile,
-                        FileData = contents,
-                    });
-                }
-                catch (Exception)
-                {
-                    throw;
-                }
+                    FileName = relFile,
+                    FileData = contents,
+                });
             }
 
             foreach (var absFolder in Directory.GetDirectories(_AbsolutePath))
